@@ -1,0 +1,28 @@
+using System;
+using System.Runtime.CompilerServices;
+using IKVM.Attributes;
+
+public class CDRUN : java.lang.Object
+{
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    [Throws(new string[] {"java.lang.Exception"})]
+    public static void main(string[] strarr)
+    {
+
+        if (strarr.Length < 1)
+        {
+            java.lang.System.@out.println("CDRUN -  SYNTAX  :  CDRUN  <filename>.wl ");
+            return;
+        }
+        else
+        {
+            string strin = Secure.RetreiveSecure(strarr[0] + ".wl", 0);
+            java.lang.System.@out.println("" + strin);
+        }
+    }
+
+    public CDRUN()
+    {
+    }
+}

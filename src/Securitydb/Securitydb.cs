@@ -1,0 +1,253 @@
+using System;
+
+namespace Securitydb
+{
+    using System.Runtime.CompilerServices;
+    using IKVM.Attributes;
+
+    public class StringEncrypter : java.lang.Object
+    {
+
+        internal javax.crypto.Cipher ecipher;
+        internal javax.crypto.Cipher dcipher;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public StringEncrypter(string str)
+        {
+            byte[] arrby = new byte[] {
+                (byte)0x00, (byte)0x00, (byte)0x00, (byte)0x00, (byte)0x00, (byte)0x00, (byte)0x00, (byte)0x00
+            };
+            int n = 19;
+            try
+            {
+                javax.crypto.spec.PBEKeySpec pBEKeySpec = new javax.crypto.spec.PBEKeySpec(str.ToCharArray(), arrby, n);
+                javax.crypto.SecretKey secretKey = javax.crypto.SecretKeyFactory.getInstance("PBEWithMD5AndDES").generateSecret(pBEKeySpec);
+                ecipher = javax.crypto.Cipher.getInstance(secretKey.getAlgorithm());
+                dcipher = javax.crypto.Cipher.getInstance(secretKey.getAlgorithm());
+                javax.crypto.spec.PBEParameterSpec pBEParameterSpec = new javax.crypto.spec.PBEParameterSpec(arrby, n);
+                ecipher.init(1, secretKey, pBEParameterSpec);
+                dcipher.init(2, secretKey, pBEParameterSpec);
+            }
+            catch (java.security.InvalidAlgorithmParameterException)
+            {
+                java.lang.System.@out.println("EXCEPTION: InvalidAlgorithmParameterException");
+            }
+            catch (java.security.spec.InvalidKeySpecException)
+            {
+                java.lang.System.@out.println("EXCEPTION: InvalidKeySpecException");
+            }
+            catch (javax.crypto.NoSuchPaddingException)
+            {
+                java.lang.System.@out.println("EXCEPTION: NoSuchPaddingException");
+            }
+            catch (java.security.NoSuchAlgorithmException)
+            {
+                java.lang.System.@out.println("EXCEPTION: NoSuchAlgorithmException");
+            }
+            catch (java.security.InvalidKeyException)
+            {
+                java.lang.System.@out.println("EXCEPTION: InvalidKeyException");
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual string encrypt(string str)
+        {
+            try
+            {
+                byte[] bytes = java.lang.String.instancehelper_getBytes(str, "UTF8");
+                byte[] encValue = ecipher.doFinal(bytes);
+                string text = new Decoder.BASE64Encoder().encode(encValue);
+                return text;
+            }
+            catch (javax.crypto.BadPaddingException)
+            {
+                return null;
+            }
+            catch (javax.crypto.IllegalBlockSizeException)
+            {
+                return null;
+            }
+            catch (java.io.UnsupportedEncodingException)
+            {
+                return null;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public virtual string decrypt(string str)
+        {
+            try
+            {
+                byte[] dec;
+                dec = new Decoder.BASE64Decoder().decodeBuffer(str);
+                byte[] utf8;
+                utf8 = dcipher.doFinal(dec);
+                string text = java.lang.String.newhelper(utf8, "UTF8");
+                return text;
+            }
+            catch (javax.crypto.BadPaddingException)
+            {
+                return null;
+            }
+            catch (javax.crypto.IllegalBlockSizeException)
+            {
+                return null;
+            }
+            catch (java.io.UnsupportedEncodingException)
+            {
+                return null;
+            }
+            catch (java.io.IOException)
+            {
+                return null;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public StringEncrypter(javax.crypto.SecretKey sk, string str)
+        {
+            try
+            {
+                ecipher = javax.crypto.Cipher.getInstance(str);
+                dcipher = javax.crypto.Cipher.getInstance(str);
+                ecipher.init(1, sk);
+                dcipher.init(2, sk);
+            }
+            catch (javax.crypto.NoSuchPaddingException)
+            {
+                java.lang.System.@out.println("EXCEPTION: NoSuchPaddingException");
+            }
+            catch (java.security.NoSuchAlgorithmException)
+            {
+                java.lang.System.@out.println("EXCEPTION: NoSuchAlgorithmException");
+            }
+            catch (java.security.InvalidKeyException)
+            {
+                java.lang.System.@out.println("EXCEPTION: InvalidKeyException");
+            }
+        }
+
+        public static void testUsingSecretKey()
+        {
+
+            try
+            {
+                java.lang.System.@out.println();
+                java.lang.System.@out.println("+----------------------------------------+");
+                java.lang.System.@out.println("|  -- Test Using Secret Key Method --    |");
+                java.lang.System.@out.println("+----------------------------------------+");
+                java.lang.System.@out.println();
+
+
+
+                string str = "Attack at dawn!";
+                javax.crypto.SecretKey sKey = javax.crypto.KeyGenerator.getInstance("DES").generateKey();
+                javax.crypto.SecretKey agentSecretKey = javax.crypto.KeyGenerator.getInstance("Blowfish").generateKey();
+                javax.crypto.SecretKey mySecretKey = javax.crypto.KeyGenerator.getInstance("DESede").generateKey();
+                StringEncrypter agentEncrypter1 = new StringEncrypter(sKey, sKey.getAlgorithm());
+                StringEncrypter agentEncrypter2 = new StringEncrypter(agentSecretKey, agentSecretKey.getAlgorithm());
+                StringEncrypter myEncrypter1 = new StringEncrypter(mySecretKey, mySecretKey.getAlgorithm());
+                string encryptStr = agentEncrypter1.encrypt(str);
+                string asecretEncrypted1 = agentEncrypter2.encrypt(str);
+                string asecretEncrypted2 = myEncrypter1.encrypt(str);
+                string decryptStr = agentEncrypter1.decrypt(encryptStr);
+                string asecretDecrypted1 = agentEncrypter2.decrypt(asecretEncrypted1);
+                string asecretDecrypted2 = myEncrypter1.decrypt(asecretEncrypted2);
+                java.lang.System.@out.println(sKey.getAlgorithm() + " Encryption algorithm");
+                java.lang.System.@out.println("    Original String  : " + str);
+                java.lang.System.@out.println("    Encrypted String : " + encryptStr);
+                java.lang.System.@out.println("    Decrypted String : " + decryptStr);
+                java.lang.System.@out.println();
+                java.lang.System.@out.println(agentSecretKey.getAlgorithm() + " Encryption algorithm");
+                java.lang.System.@out.println("    Original String  : " + str);
+                java.lang.System.@out.println("    Encrypted String : " + asecretEncrypted1);
+                java.lang.System.@out.println("    Decrypted String : " + asecretDecrypted1);
+                java.lang.System.@out.println();
+                java.lang.System.@out.println(mySecretKey.getAlgorithm() + " Encryption algorithm");
+                java.lang.System.@out.println("    Original String  : " + str);
+                java.lang.System.@out.println("    Encrypted String : " + asecretEncrypted2);
+                java.lang.System.@out.println("    Decrypted String : " + asecretDecrypted2);
+                java.lang.System.@out.println();
+                return;
+            }
+            catch (java.security.NoSuchAlgorithmException)
+            {
+            }
+        }
+
+        public static void testUsingPassPhrase()
+        {
+            java.lang.System.@out.println();
+            java.lang.System.@out.println("+----------------------------------------+");
+            java.lang.System.@out.println("|  -- Test Using Pass Phrase Method --   |");
+            java.lang.System.@out.println("+----------------------------------------+");
+            java.lang.System.@out.println();
+            string str = "Attack at dawn!";
+            string passPhrase = "My Pass Phrase";
+            StringEncrypter agentEncrypter = new StringEncrypter(passPhrase);
+            string encryptStr = agentEncrypter.encrypt(str);
+            string decryptStr = agentEncrypter.decrypt(encryptStr);
+            java.lang.System.@out.println("PBEWithMD5AndDES Encryption algorithm");
+            java.lang.System.@out.println("    Original String  : " + str);
+            java.lang.System.@out.println("    Encrypted String : " + encryptStr);
+            java.lang.System.@out.println("    Decrypted String : " + decryptStr);
+            java.lang.System.@out.println();
+        }
+
+        public static void main(string[] strarr)
+        {
+            testUsingSecretKey();
+            testUsingPassPhrase();
+        }
+    }
+
+    public class TABLE : java.lang.Object
+    {
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void Displaytable(java.util.ArrayList al, int i)
+        {
+            java.util.ArrayList arrayList = al;
+            string str;
+            if (i == 1)
+                str = "green";
+            else if (i == 2)
+                str = "blue";
+            else if (i == 3)
+                str = "violet";
+            else if (i == 4)
+                str = "blue";
+            else if (i == 5)
+                str = "orange";
+            else
+                str = "yellow";
+            java.lang.System.@out.println("<table bgcolor=" + str + ">");
+            for (int i_0_ = 0;
+                i_0_ <= al.size() - 1; i_0_++)
+            {
+                java.lang.System.@out.println("<tr>");
+                java.lang.System.@out.println("<td>" + ((java.util.ArrayList) arrayList).@get(i_0_) + "</td>");
+                java.lang.System.@out.println("</tr>");
+            }
+            java.lang.System.@out.println("</table>");
+        }
+
+        public TABLE()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void displayt1(object obj, int i)
+        {
+            java.lang.System.@out.println("<tr>");
+            java.lang.System.@out.println("<td>" + obj + "</td>");
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void displayt2(object obj, int i)
+        {
+            java.lang.System.@out.println("<td>" + obj + "</td>");
+        }
+    }
+}
