@@ -25,4 +25,9 @@ public class CDRUN : java.lang.Object
     public CDRUN()
     {
     }
+
+    public static void Main(string[] args)
+    {
+        main(args);
+    }
 }

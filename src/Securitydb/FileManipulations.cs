@@ -39,7 +39,7 @@ namespace Securitydb
 			PrintStream printStream = java.lang.System.@out;
 			string prompt = "Please enter your database  folder  name    to   retrieve i.e d:\\Cdollar\\example.wdba: ";
 			printStream.println(prompt);
-			string fileName = sc1.nextLine();
+			string fileName = folder = sc1.nextLine();
 			string line = "";
 			Scanner scanner = null;
 			try
@@ -133,7 +133,7 @@ namespace Securitydb
 
 		public static void writeToFile(string str1, string str2, int i)
 		{
-			RandomAccessFile randomAccessFile = new RandomAccessFile(folder, "rw");
+			RandomAccessFile randomAccessFile = new RandomAccessFile(str1, "rw");
 			randomAccessFile.seek((long)i);
 			randomAccessFile.write(java.lang.String.instancehelper_getBytes(str2));
 			randomAccessFile.close();
