@@ -88,8 +88,8 @@ public class Secure : java.lang.Object
     public static void InsertSecure(string str1, int i, string str2, string str3, object obj)
     {
 
-        jxl.write.WritableWorkbook workbook = jxl.Workbook.createWorkbook(new java.io.File(str1));
-        jxl.write.WritableSheet sheet = workbook.createSheet(str3, i);
+        jxl.write.WritableWorkbook workbook = new java.io.File(str1).exists() ? jxl.Workbook.createWorkbook(new java.io.File(str1), jxl.Workbook.getWorkbook(new java.io.File(str1))) : jxl.Workbook.createWorkbook(new java.io.File(str1));
+        jxl.write.WritableSheet sheet = workbook.getSheet(str3) ?? workbook.createSheet(str3, i);
         jxl.write.Label label = new jxl.write.Label(1, 5, obj.ToString());
         sheet.addCell((jxl.write.WritableCell)label);
 
@@ -103,8 +103,8 @@ public class Secure : java.lang.Object
     public static string EncryptSecure(string str1, int i, string str2, string str3, object obj)
     {
 
-        jxl.write.WritableWorkbook workbook = jxl.Workbook.createWorkbook(new java.io.File(str1));
-        jxl.write.WritableSheet sheet = workbook.createSheet(str3, i);
+        jxl.write.WritableWorkbook workbook = new java.io.File(str1).exists() ? jxl.Workbook.createWorkbook(new java.io.File(str1), jxl.Workbook.getWorkbook(new java.io.File(str1))) : jxl.Workbook.createWorkbook(new java.io.File(str1));
+        jxl.write.WritableSheet sheet = workbook.getSheet(str3) ?? workbook.createSheet(str3, i);
         java.lang.System.@out.println("--------------------------------------------------------------------------------");
         java.lang.System.@out.println("<table bgcolor=green>");
         string strin = "";
@@ -132,7 +132,7 @@ public class Secure : java.lang.Object
         workbook.close();
         java.lang.System.@out.println("<table bgcolor=green>");
         jxl.Workbook book = jxl.Workbook.getWorkbook(new java.io.File(str1));
-        jxl.Sheet sheet2 = book.getSheet(i);
+        jxl.Sheet sheet2 = book.getSheet(str3);
         jxl.Cell cell = sheet2.getCell(1, 5);
         string strout = "";
         try
@@ -147,6 +147,7 @@ public class Secure : java.lang.Object
                 throw;
             }
         }
+        book.close();
         java.lang.System.@out.println("<td>" + strout + "</td>");
 
         java.lang.System.@out.println("</table>");

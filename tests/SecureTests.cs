@@ -10,9 +10,13 @@ public class SecureTests
     {
         string first = Path.Combine(folder, "first.wl"), second = Path.Combine(folder, "second.wl");
         Secure.InsertSecure(first, 0, "", "first", "Alice Smith");
+        Secure.InsertSecure(second, 0, "", "second", "Bob");
         Securitydb.Secure.InsertSecure(second, 0, "", "second", "Bob Jones");
+        // a database keeps the sheets it holds
+        Securitydb.Secure.InsertSecure(first, 1, "", "orders", "Order 7");
 
         Assert.Equal("Alice Smith", Secure.TRetreiveSecure(first, 0));
+        Assert.Equal("Order 7", Secure.TRetreiveSecure(first, 1));
         Assert.Equal("Bob Jones", Securitydb.Secure.TRetreiveSecure(second, 0));
         Assert.Equal("Bob Jones", Secure.TRetreiveSecure(second, 0));
         Assert.Equal("<table bgcolor=green>\n<tr>\n<td>Alice Smith</td>\n</tr>\n</table>\n", Capture.Output(() => Secure.SretreiveSecure(first, 0)));
@@ -38,7 +42,7 @@ public class SecureTests
         string value = null;
         Assert.Equal("<table bgcolor=" + colour + ">\n<td>value" + sheet + "</td>\n\n</table>\n", Capture.Output(() => value = Secure.RetreiveSecure(file, sheet)));
         Assert.Equal("value" + sheet, value);
-        Assert.Equal("<table bgcolor=" + colour + ">\n<td>value" + sheet + "<td>\n\n</table>\n", Capture.Output(() => value = Securitydb.Secure.RetreiveSecure(file, sheet)));
+        Assert.Equal("<table bgcolor=" + colour + ">\n<td>value" + sheet + "</td>\n\n</table>\n", Capture.Output(() => value = Securitydb.Secure.RetreiveSecure(file, sheet)));
         Assert.Equal("value" + sheet, value);
     }
 
@@ -49,6 +53,9 @@ public class SecureTests
 
         Assert.Equal("hello", Secure.EncryptSecure(first, 0, "", "db", "hello"));
         Assert.Equal("hello", Securitydb.Secure.EncryptSecure(second, 0, "", "db", "hello"));
+        // a sheet index past a new database's only sheet, and a database that holds another sheet
+        Assert.Equal("hello", Securitydb.Secure.EncryptSecure(Path.Combine(folder, "third.wl"), 1, "", "db", "hello"));
+        Assert.Equal("world", Secure.EncryptSecure(first, 1, "", "other", "world"));
 
         Assert.Equal("JVcd3s16qi8=", Secure.TRetreiveSecure(first, 0));
         Assert.Equal("JVcd3s16qi8=", Secure.TRetreiveSecure(second, 0));

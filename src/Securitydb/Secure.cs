@@ -44,8 +44,8 @@ namespace Securitydb
 
 		public static void InsertSecure(string folder, int sheet, string hostpath, string databasename, object obj)
 		{
-			WritableWorkbook workbook = Workbook.createWorkbook(new File(folder));
-			WritableSheet sheet2 = workbook.createSheet(databasename, sheet);
+			WritableWorkbook workbook = new File(folder).exists() ? Workbook.createWorkbook(new File(folder), Workbook.getWorkbook(new File(folder))) : Workbook.createWorkbook(new File(folder));
+			WritableSheet sheet2 = workbook.getSheet(databasename) ?? workbook.createSheet(databasename, sheet);
 
 			Label value = new Label(1, 5, java.lang.Object.instancehelper_toString(obj));
 			sheet2.addCell(value);
@@ -56,8 +56,8 @@ namespace Securitydb
 
 		public static string EncryptSecure(string folder, int sheet, string hostpath, string databasename, object obj)
 		{
-			WritableWorkbook workbook = Workbook.createWorkbook(new File(folder));
-			WritableSheet writableSheet = workbook.createSheet(databasename, sheet);
+			WritableWorkbook workbook = new File(folder).exists() ? Workbook.createWorkbook(new File(folder), Workbook.getWorkbook(new File(folder))) : Workbook.createWorkbook(new File(folder));
+			WritableSheet writableSheet = workbook.getSheet(databasename) ?? workbook.createSheet(databasename, sheet);
 			java.lang.System.@out.println("--------------------------------------------------------------------------------");
 			java.lang.System.@out.println("<table bgcolor=green>");
 			string text = "";
@@ -77,7 +77,7 @@ namespace Securitydb
 
 			java.lang.System.@out.println("<table bgcolor=green>");
 			Workbook workbook2 = Workbook.getWorkbook(new File(folder));
-			Sheet sheet2 = workbook2.getSheet(sheet);
+			Sheet sheet2 = workbook2.getSheet(databasename);
 			Cell cell = sheet2.getCell(1, 5);
 			string text2 = "";
 			try
@@ -88,7 +88,8 @@ namespace Securitydb
 			catch (Exception)
 			{
 			}
-			java.lang.System.@out.println(new java.lang.StringBuilder().append("<td>").append(text2).append("<td>").toString());
+			workbook2.close();
+			java.lang.System.@out.println(new java.lang.StringBuilder().append("<td>").append(text2).append("</td>").toString());
 			java.lang.System.@out.println("</table>");
 
 			return text2;
@@ -134,7 +135,7 @@ namespace Securitydb
 			Workbook workbook = Workbook.getWorkbook(new File(folder));
 			Sheet sheet2 = workbook.getSheet(sheet);
 			Cell cell = sheet2.getCell(1, 5);
-			java.lang.System.@out.println(new java.lang.StringBuilder().append("<td>").append(cell.getContents()).append("<td>").toString());
+			java.lang.System.@out.println(new java.lang.StringBuilder().append("<td>").append(cell.getContents()).append("</td>").toString());
 			java.lang.System.@out.println("");
 			java.lang.System.@out.println("</table>");
 			workbook.close();

@@ -13,6 +13,11 @@ namespace java.io
             this.path = path;
         }
 
+        public virtual bool exists()
+        {
+            return System.IO.File.Exists(path) || Directory.Exists(path);
+        }
+
         // opens the file as Java does: a missing file or folder is a FileNotFoundException
         internal FileStream open(FileMode mode, FileAccess access)
         {

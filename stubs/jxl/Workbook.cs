@@ -26,12 +26,23 @@ namespace jxl
 
         public static write.WritableWorkbook createWorkbook(java.io.File file)
         {
-            return new write.WritableWorkbook(file);
+            return new write.WritableWorkbook(file, new HSSFWorkbook());
+        }
+
+        // a writable copy of an open workbook, to be written to file
+        public static write.WritableWorkbook createWorkbook(java.io.File file, Workbook workbook)
+        {
+            return new write.WritableWorkbook(file, workbook.workbook);
         }
 
         public virtual Sheet getSheet(int index)
         {
             return new Sheet(workbook.GetSheetAt(index));
+        }
+
+        public virtual Sheet getSheet(string name)
+        {
+            return new Sheet(workbook.GetSheet(name));
         }
 
         public virtual void close()
@@ -80,11 +91,19 @@ namespace jxl.write
     {
         private readonly java.io.File file;
 
-        private readonly HSSFWorkbook workbook = new HSSFWorkbook();
+        private readonly HSSFWorkbook workbook;
 
-        internal WritableWorkbook(java.io.File file)
+        internal WritableWorkbook(java.io.File file, HSSFWorkbook workbook)
         {
             this.file = file;
+            this.workbook = workbook;
+        }
+
+        // the sheet of that name, null where there is none
+        public virtual WritableSheet getSheet(string name)
+        {
+            ISheet sheet = workbook.GetSheet(name);
+            return sheet == null ? null : new WritableSheet(sheet);
         }
 
         // an index past the last sheet appends the sheet
