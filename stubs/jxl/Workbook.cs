@@ -29,7 +29,7 @@ namespace jxl
             return new write.WritableWorkbook(file, new HSSFWorkbook());
         }
 
-        // a writable copy of an open workbook, to be written to file
+        // an open workbook made writable, to be written to file: changes show through the open one too
         public static write.WritableWorkbook createWorkbook(java.io.File file, Workbook workbook)
         {
             return new write.WritableWorkbook(file, workbook.workbook);
