@@ -52,7 +52,7 @@ public class Secure : java.lang.Object
         catch (System.Exception ex)
         {
             java.lang.Exception javaEx = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-            if ((object)javaEx == null)
+            if (javaEx == null)
             {
                 throw;
             }
@@ -75,7 +75,7 @@ public class Secure : java.lang.Object
         }
         catch (System.Exception ex)
         {
-            if ((object)global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.Unused) == null)
+            if (global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.Unused) == null)
             {
                 throw;
             }
@@ -91,7 +91,7 @@ public class Secure : java.lang.Object
         jxl.write.WritableWorkbook workbook = new java.io.File(str1).exists() ? jxl.Workbook.createWorkbook(new java.io.File(str1), jxl.Workbook.getWorkbook(new java.io.File(str1))) : jxl.Workbook.createWorkbook(new java.io.File(str1));
         jxl.write.WritableSheet sheet = workbook.getSheet(str3) ?? workbook.createSheet(str3, i);
         jxl.write.Label label = new jxl.write.Label(1, 5, obj.ToString());
-        sheet.addCell((jxl.write.WritableCell)label);
+        sheet.addCell(label);
 
 
         workbook.write();
@@ -116,7 +116,7 @@ public class Secure : java.lang.Object
         catch (System.Exception ex)
         {
             java.lang.Exception javaEx = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-            if ((object)javaEx == null)
+            if (javaEx == null)
             {
                 throw;
             }
@@ -125,7 +125,7 @@ public class Secure : java.lang.Object
             java.lang.System.@out.println("" + e);
         }
         jxl.write.Label label = new jxl.write.Label(1, 5, strin);
-        sheet.addCell((jxl.write.WritableCell)label);
+        sheet.addCell(label);
 
 
         workbook.write();
@@ -142,7 +142,7 @@ public class Secure : java.lang.Object
         }
         catch (System.Exception ex)
         {
-            if ((object)global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.Unused) == null)
+            if (global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.Unused) == null)
             {
                 throw;
             }

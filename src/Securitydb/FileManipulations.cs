@@ -124,7 +124,7 @@ namespace Securitydb
 		public static byte[] readFromFile(string str1, int start, int size)
 		{
 			RandomAccessFile rand = new RandomAccessFile(str1, "r");
-			rand.seek((long)start);
+			rand.seek(start);
 			byte[] array = new byte[size];
 			rand.read(array);
 			rand.close();
@@ -134,7 +134,7 @@ namespace Securitydb
 		public static void writeToFile(string str1, string str2, int i)
 		{
 			RandomAccessFile randomAccessFile = new RandomAccessFile(str1, "rw");
-			randomAccessFile.seek((long)i);
+			randomAccessFile.seek(i);
 			randomAccessFile.write(java.lang.String.instancehelper_getBytes(str2));
 			randomAccessFile.close();
 		}

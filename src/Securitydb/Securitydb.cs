@@ -15,7 +15,7 @@ namespace Securitydb
         public StringEncrypter(string str)
         {
             byte[] arrby = new byte[] {
-                (byte)0x00, (byte)0x00, (byte)0x00, (byte)0x00, (byte)0x00, (byte)0x00, (byte)0x00, (byte)0x00
+                0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00
             };
             int n = 19;
             try
@@ -227,7 +227,7 @@ namespace Securitydb
                 i_0_ <= al.size() - 1; i_0_++)
             {
                 java.lang.System.@out.println("<tr>");
-                java.lang.System.@out.println("<td>" + ((java.util.ArrayList) arrayList).@get(i_0_) + "</td>");
+                java.lang.System.@out.println("<td>" + arrayList.@get(i_0_) + "</td>");
                 java.lang.System.@out.println("</tr>");
             }
             java.lang.System.@out.println("</table>");
