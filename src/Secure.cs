@@ -57,8 +57,7 @@ public class Secure : java.lang.Object
                 throw;
             }
         
-            java.lang.Exception e = javaEx;
-            java.lang.System.@out.println("" + e);
+            java.lang.System.@out.println("" + javaEx);
         }
         return strin;
     }
@@ -121,8 +120,7 @@ public class Secure : java.lang.Object
                 throw;
             }
 
-            java.lang.Exception e = javaEx;
-            java.lang.System.@out.println("" + e);
+            java.lang.System.@out.println("" + javaEx);
         }
         jxl.write.Label label = new jxl.write.Label(1, 5, strin);
         sheet.addCell(label);

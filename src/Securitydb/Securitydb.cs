@@ -57,8 +57,7 @@ namespace Securitydb
             {
                 byte[] bytes = java.lang.String.instancehelper_getBytes(str, "UTF8");
                 byte[] encValue = ecipher.doFinal(bytes);
-                string text = new Decoder.BASE64Encoder().encode(encValue);
-                return text;
+                return new Decoder.BASE64Encoder().encode(encValue);
             }
             catch (javax.crypto.BadPaddingException)
             {
@@ -79,12 +78,9 @@ namespace Securitydb
         {
             try
             {
-                byte[] dec;
-                dec = new Decoder.BASE64Decoder().decodeBuffer(str);
-                byte[] utf8;
-                utf8 = dcipher.doFinal(dec);
-                string text = java.lang.String.newhelper(utf8, "UTF8");
-                return text;
+                byte[] dec = new Decoder.BASE64Decoder().decodeBuffer(str);
+                byte[] utf8 = dcipher.doFinal(dec);
+                return java.lang.String.newhelper(utf8, "UTF8");
             }
             catch (javax.crypto.BadPaddingException)
             {
@@ -208,7 +204,6 @@ namespace Securitydb
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Displaytable(java.util.ArrayList al, int i)
         {
-            java.util.ArrayList arrayList = al;
             string str;
             if (i == 1)
                 str = "green";
@@ -227,7 +222,7 @@ namespace Securitydb
                 i_0_ <= al.size() - 1; i_0_++)
             {
                 java.lang.System.@out.println("<tr>");
-                java.lang.System.@out.println("<td>" + arrayList.@get(i_0_) + "</td>");
+                java.lang.System.@out.println("<td>" + al.@get(i_0_) + "</td>");
                 java.lang.System.@out.println("</tr>");
             }
             java.lang.System.@out.println("</table>");
