@@ -7,17 +7,17 @@ public class CDRUN : java.lang.Object
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     [Throws(new string[] {"java.lang.Exception"})]
-    public static void main(string[] strarr)
+    public static void main(string[] args)
     {
 
-        if (strarr.Length < 1)
+        if (args.Length < 1)
         {
             java.lang.System.@out.println("CDRUN -  SYNTAX  :  CDRUN  <filename>.wl ");
             return;
         }
         else
         {
-            string strin = Secure.RetreiveSecure(strarr[0] + ".wl", 0);
+            string strin = Secure.RetreiveSecure(args[0] + ".wl", 0);
             java.lang.System.@out.println("" + strin);
         }
     }

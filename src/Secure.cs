@@ -12,20 +12,20 @@ public class Secure : java.lang.Object
     [Throws(new string[] {"jxl.read.biff.BiffException", "java.io.IOException", "jxl.write.WriteException"})]
     public static string RetreiveSecure(string str, int i)
     {
-        string str_0_;
+        string color;
         if (i == 0)
         {
-            str_0_ = "green";
+            color = "green";
         }
         else if (i == 1)
         {
-            str_0_ = "violet";
+            color = "violet";
         }
         else
         {
-            str_0_ = "yellow";
+            color = "yellow";
         }
-        java.lang.System.@out.println("<table bgcolor=" + str_0_ + ">");
+        java.lang.System.@out.println("<table bgcolor=" + color + ">");
         jxl.Workbook workbook = jxl.Workbook.getWorkbook(new java.io.File(str));
         jxl.Sheet sheet = workbook.getSheet(i);
         jxl.Cell cell = sheet.getCell(1, 5);
@@ -84,13 +84,13 @@ public class Secure : java.lang.Object
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     [Throws(new string[] {"jxl.read.biff.BiffException", "java.io.IOException", "jxl.write.WriteException"})]
-    public static void InsertSecure(string str1, int i, string str2, string str3, object obj)
+    public static void InsertSecure(string folder, int sheet, string hostpath, string databasename, object obj)
     {
 
-        jxl.write.WritableWorkbook workbook = new java.io.File(str1).exists() ? jxl.Workbook.createWorkbook(new java.io.File(str1), jxl.Workbook.getWorkbook(new java.io.File(str1))) : jxl.Workbook.createWorkbook(new java.io.File(str1));
-        jxl.write.WritableSheet sheet = workbook.getSheet(str3) ?? workbook.createSheet(str3, i);
+        jxl.write.WritableWorkbook workbook = new java.io.File(folder).exists() ? jxl.Workbook.createWorkbook(new java.io.File(folder), jxl.Workbook.getWorkbook(new java.io.File(folder))) : jxl.Workbook.createWorkbook(new java.io.File(folder));
+        jxl.write.WritableSheet writableSheet = workbook.getSheet(databasename) ?? workbook.createSheet(databasename, sheet);
         jxl.write.Label label = new jxl.write.Label(1, 5, obj.ToString());
-        sheet.addCell(label);
+        writableSheet.addCell(label);
 
 
         workbook.write();
@@ -99,11 +99,11 @@ public class Secure : java.lang.Object
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     [Throws(new string[] {"jxl.read.biff.BiffException", "java.io.IOException", "jxl.write.WriteException"})]
-    public static string EncryptSecure(string str1, int i, string str2, string str3, object obj)
+    public static string EncryptSecure(string folder, int sheet, string hostpath, string databasename, object obj)
     {
 
-        jxl.write.WritableWorkbook workbook = new java.io.File(str1).exists() ? jxl.Workbook.createWorkbook(new java.io.File(str1), jxl.Workbook.getWorkbook(new java.io.File(str1))) : jxl.Workbook.createWorkbook(new java.io.File(str1));
-        jxl.write.WritableSheet sheet = workbook.getSheet(str3) ?? workbook.createSheet(str3, i);
+        jxl.write.WritableWorkbook workbook = new java.io.File(folder).exists() ? jxl.Workbook.createWorkbook(new java.io.File(folder), jxl.Workbook.getWorkbook(new java.io.File(folder))) : jxl.Workbook.createWorkbook(new java.io.File(folder));
+        jxl.write.WritableSheet writableSheet = workbook.getSheet(databasename) ?? workbook.createSheet(databasename, sheet);
         java.lang.System.@out.println("--------------------------------------------------------------------------------");
         java.lang.System.@out.println("<table bgcolor=green>");
         string strin = "";
@@ -123,14 +123,14 @@ public class Secure : java.lang.Object
             java.lang.System.@out.println("" + javaEx);
         }
         jxl.write.Label label = new jxl.write.Label(1, 5, strin);
-        sheet.addCell(label);
+        writableSheet.addCell(label);
 
 
         workbook.write();
         workbook.close();
         java.lang.System.@out.println("<table bgcolor=green>");
-        jxl.Workbook book = jxl.Workbook.getWorkbook(new java.io.File(str1));
-        jxl.Sheet sheet2 = book.getSheet(str3);
+        jxl.Workbook book = jxl.Workbook.getWorkbook(new java.io.File(folder));
+        jxl.Sheet sheet2 = book.getSheet(databasename);
         jxl.Cell cell = sheet2.getCell(1, 5);
         string strout = "";
         try

@@ -47,8 +47,8 @@ namespace Securitydb
 			WritableWorkbook workbook = new File(folder).exists() ? Workbook.createWorkbook(new File(folder), Workbook.getWorkbook(new File(folder))) : Workbook.createWorkbook(new File(folder));
 			WritableSheet sheet2 = workbook.getSheet(databasename) ?? workbook.createSheet(databasename, sheet);
 
-			Label value = new Label(1, 5, java.lang.Object.instancehelper_toString(obj));
-			sheet2.addCell(value);
+			Label label = new Label(1, 5, java.lang.Object.instancehelper_toString(obj));
+			sheet2.addCell(label);
 
 			workbook.write();
 			workbook.close();
@@ -70,8 +70,8 @@ namespace Securitydb
 			{
 				java.lang.System.@out.println(new java.lang.StringBuilder().append("").append(ex).toString());
 			}
-			Label value = new Label(1, 5, text);
-			writableSheet.addCell(value);
+			Label label = new Label(1, 5, text);
+			writableSheet.addCell(label);
 			workbook.write();
 			workbook.close();
 

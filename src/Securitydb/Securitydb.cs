@@ -12,21 +12,21 @@ namespace Securitydb
         internal javax.crypto.Cipher dcipher;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public StringEncrypter(string str)
+        public StringEncrypter(string passPhrase)
         {
-            byte[] arrby = new byte[] {
+            byte[] salt = new byte[] {
                 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00
             };
-            int n = 19;
+            int iterationCount = 19;
             try
             {
-                javax.crypto.spec.PBEKeySpec pBEKeySpec = new javax.crypto.spec.PBEKeySpec(str.ToCharArray(), arrby, n);
-                javax.crypto.SecretKey secretKey = javax.crypto.SecretKeyFactory.getInstance("PBEWithMD5AndDES").generateSecret(pBEKeySpec);
+                javax.crypto.spec.PBEKeySpec keySpec = new javax.crypto.spec.PBEKeySpec(passPhrase.ToCharArray(), salt, iterationCount);
+                javax.crypto.SecretKey secretKey = javax.crypto.SecretKeyFactory.getInstance("PBEWithMD5AndDES").generateSecret(keySpec);
                 ecipher = javax.crypto.Cipher.getInstance(secretKey.getAlgorithm());
                 dcipher = javax.crypto.Cipher.getInstance(secretKey.getAlgorithm());
-                javax.crypto.spec.PBEParameterSpec pBEParameterSpec = new javax.crypto.spec.PBEParameterSpec(arrby, n);
-                ecipher.init(1, secretKey, pBEParameterSpec);
-                dcipher.init(2, secretKey, pBEParameterSpec);
+                javax.crypto.spec.PBEParameterSpec paramSpec = new javax.crypto.spec.PBEParameterSpec(salt, iterationCount);
+                ecipher.init(1, secretKey, paramSpec);
+                dcipher.init(2, secretKey, paramSpec);
             }
             catch (java.security.InvalidAlgorithmParameterException)
             {
@@ -101,12 +101,12 @@ namespace Securitydb
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public StringEncrypter(javax.crypto.SecretKey sk, string str)
+        public StringEncrypter(javax.crypto.SecretKey sk, string algorithm)
         {
             try
             {
-                ecipher = javax.crypto.Cipher.getInstance(str);
-                dcipher = javax.crypto.Cipher.getInstance(str);
+                ecipher = javax.crypto.Cipher.getInstance(algorithm);
+                dcipher = javax.crypto.Cipher.getInstance(algorithm);
                 ecipher.init(1, sk);
                 dcipher.init(2, sk);
             }
@@ -191,7 +191,7 @@ namespace Securitydb
             java.lang.System.@out.println();
         }
 
-        public static void main(string[] strarr)
+        public static void main(string[] args)
         {
             testUsingSecretKey();
             testUsingPassPhrase();
@@ -218,11 +218,11 @@ namespace Securitydb
             else
                 str = "yellow";
             java.lang.System.@out.println("<table bgcolor=" + str + ">");
-            for (int i_0_ = 0;
-                i_0_ <= al.size() - 1; i_0_++)
+            for (int row = 0;
+                row <= al.size() - 1; row++)
             {
                 java.lang.System.@out.println("<tr>");
-                java.lang.System.@out.println("<td>" + al.@get(i_0_) + "</td>");
+                java.lang.System.@out.println("<td>" + al.@get(row) + "</td>");
                 java.lang.System.@out.println("</tr>");
             }
             java.lang.System.@out.println("</table>");
